@@ -1,0 +1,20 @@
+using UnityEngine;
+
+public class clickScreenRestart : MonoBehaviour
+{
+	private void Start()
+	{
+	}
+
+	/// <summary>
+	/// Any left click anywhere loads "Mainlevel"; the scene must be in the build.
+	/// </summary>
+	private void Update()
+	{
+		bool mouseButtonDown = Input.GetMouseButtonDown(0);
+		if (mouseButtonDown)
+		{
+			Application.LoadLevel("Mainlevel");
+		}
+	}
+}

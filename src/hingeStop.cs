@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class hingeStop : MonoBehaviour
+{
+	private float timer = 2.1f;
+
+	private bool Jointin = true;
+
+	private void Start()
+	{
+	}
+
+	/// <summary>
+	/// After 2.1 seconds, zero break force and torque make the joint break on the next physics
+	/// step; Jointin makes this run once.
+	/// </summary>
+	private void Update()
+	{
+		this.timer -= Time.deltaTime;
+		bool flag = this.timer < 0f && this.Jointin;
+		if (flag)
+		{
+			base.gameObject.GetComponent<HingeJoint>().breakForce = 0f;
+			base.gameObject.GetComponent<HingeJoint>().breakTorque = 0f;
+			this.Jointin = false;
+		}
+	}
+}
