@@ -49,8 +49,8 @@ public class CargoPlanAA : MonoBehaviour
         }
         if (Input.GetMouseButton(0))
         {//discover the gameobject
-            // Ammo is read from saved preferences each step, but firing deducts from
-            // Pointcontrol.AAAammo, so the two counts are separate.
+            // Ammo is read from saved preferences each step; firing deducts from
+            // Pointcontrol.AAAammo, which saves it back under the same key.
             AAAammo = PlayerPrefs.GetInt("AAAammo");
             ray = Camera.main.ScreenPointToRay(Input.mousePosition);
             if (Physics.Raycast(ray, out hit, Mathf.Infinity, Maskedlayers))

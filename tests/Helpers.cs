@@ -1,0 +1,32 @@
+using UnityEngine;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>Each test starts on an empty scene; these build it and run its frames.</summary>
+public abstract class SceneTest
+{
+    protected SceneTest() { Engine.Reset(); }
+
+    protected static GameObject Go(string name, string tag = "Untagged", float x = 0, float y = 0, float z = 0)
+    {
+        var go = new GameObject(name) { tag = tag };
+        go.transform.position = new Vector3(x, y, z);
+        return go;
+    }
+
+    /// <summary>An inactive object to clone, tagged with its name so that its clones can be counted.</summary>
+    protected static GameObject Prefab(string name)
+    {
+        var go = Go(name, name);
+        go.SetActive(false);
+        return go;
+    }
+
+    protected static int Count(string tag) => GameObject.FindGameObjectsWithTag(tag).Length;
+
+    protected static void Run(float seconds)
+    {
+        for (int i = 0; i < System.Math.Round(seconds * 60); i++) Engine.Frame(1 / 60f);
+    }
+}
