@@ -23,6 +23,29 @@ public abstract class SceneTest
         return go;
     }
 
+    protected static Rigidbody Body(string name) => Prefab(name).AddComponent<Rigidbody>();
+
+    protected static Collider Col(string tag, string name = "Other") => Go(name, tag).AddComponent<BoxCollider>();
+
+    protected static Collision Contact(string tag) => new Collision { collider = Col(tag) };
+
+    /// <summary>A "MainCamera" 20 above the ground looking down: a screen point (x, y) is the ground's (x, z).</summary>
+    protected static void TopCamera()
+    {
+        var cam = Go("Main Camera", "MainCamera", 0, 20, 0);
+        cam.transform.rotation = Quaternion.Euler(90, 0, 0);
+        cam.AddComponent<Camera>();
+    }
+
+    protected static void Click(float x, float y)
+    {
+        Input.mousePosition = new Vector3(x, y, 0);
+        Input.PressMouse(0);
+        Engine.Frame(1 / 60f);
+    }
+
+    protected static void Send(Component target, string message, object value) => target.gameObject.SendMessage(message, value);
+
     protected static int Count(string tag) => GameObject.FindGameObjectsWithTag(tag).Length;
 
     protected static void Run(float seconds)
