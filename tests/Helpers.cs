@@ -23,6 +23,8 @@ public abstract class SceneTest
         return go;
     }
 
+    protected static T Add<T>(string name, string tag = "Untagged") where T : Component, new() => Go(name, tag).AddComponent<T>();
+
     protected static Rigidbody Body(string name) => Prefab(name).AddComponent<Rigidbody>();
 
     protected static Collider Col(string tag, string name = "Other") => Go(name, tag).AddComponent<BoxCollider>();
@@ -48,8 +50,8 @@ public abstract class SceneTest
 
     protected static int Count(string tag) => GameObject.FindGameObjectsWithTag(tag).Length;
 
-    protected static void Run(float seconds)
+    protected static void Run(float seconds, float step = 1 / 60f)
     {
-        for (int i = 0; i < System.Math.Round(seconds * 60); i++) Engine.Frame(1 / 60f);
+        for (int i = 0; i < System.Math.Round(seconds / step); i++) Engine.Frame(step);
     }
 }
