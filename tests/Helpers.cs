@@ -48,6 +48,15 @@ public abstract class SceneTest
 
     protected static void Send(Component target, string message, object value) => target.gameObject.SendMessage(message, value);
 
+    /// <summary>The clip of a sound played since the last call, or null.</summary>
+    protected static AudioClip Played()
+    {
+        var shot = GameObject.Find("One shot audio");
+        if (!shot) return null;
+        shot.name = "played";
+        return shot.GetComponent<AudioSource>().clip;
+    }
+
     protected static int Count(string tag) => GameObject.FindGameObjectsWithTag(tag).Length;
 
     protected static void Run(float seconds, float step = 1 / 60f)
