@@ -39,11 +39,18 @@ public abstract class SceneTest
         cam.AddComponent<Camera>();
     }
 
-    protected static void Click(float x, float y)
+    protected static void Click(float x, float y, bool release = false)
     {
         Input.mousePosition = new Vector3(x, y, 0);
-        Input.PressMouse(0);
+        if (release) Input.ReleaseMouse(0); else Input.PressMouse(0);
         Engine.Frame(1 / 60f);
+    }
+
+    /// <summary>Sets each GameObject field of the component that is still unset to a new object named as the field.</summary>
+    protected static void Fill(Component c)
+    {
+        foreach (var field in c.GetType().GetFields())
+            if (field.FieldType == typeof(GameObject) && field.GetValue(c) == null) field.SetValue(c, Go(field.Name));
     }
 
     protected static void Send(Component target, string message, object value) => target.gameObject.SendMessage(message, value);

@@ -177,8 +177,7 @@ public class MenuTests : SceneTest
         TopCamera();
         var info = Add<OpenInfo>("Info");
         info.Maskedlayers = 1 << 5;
-        foreach (var field in typeof(OpenInfo).GetFields())
-            if (field.FieldType == typeof(GameObject)) field.SetValue(info, Go(field.Name));
+        Fill(info);
         Button("Wanted3", 0); Button("LEVEL6", 3); Button("Wantedclose", 6);
         Engine.Frame(1 / 60f);
         Assert.Empty(Array.FindAll(typeof(OpenInfo).GetFields(), f => f.GetValue(info) is GameObject g && g.activeSelf));
