@@ -44,7 +44,7 @@ public class Walldestroy : MonoBehaviour
 			this.off2 = false;
 			Object.Destroy(base.gameObject);
 		}
-		bool flag2 = this.particaltrigger && other2.gameObject.tag == "NukeDamage" && this.off3;
+		bool flag2 = this.particaltrigger && other2.gameObject.tag == "Nukedamage" && this.off3;
 		if (flag2)
 		{
 			// FromToRotation(up, up) is the identity, so this piece spawns unrotated instead of

@@ -46,11 +46,12 @@ public abstract class SceneTest
         Engine.Frame(1 / 60f);
     }
 
-    /// <summary>Sets each GameObject field of the component that is still unset to a new object named as the field.</summary>
+    /// <summary>Sets each unset GameObject field of the component to a new object, and each GameObject[] to one prefab, named as the field.</summary>
     protected static void Fill(Component c)
     {
         foreach (var field in c.GetType().GetFields())
             if (field.FieldType == typeof(GameObject) && field.GetValue(c) == null) field.SetValue(c, Go(field.Name));
+            else if (field.FieldType == typeof(GameObject[])) field.SetValue(c, new[] { Prefab(field.Name) });
     }
 
     protected static void Send(Component target, string message, object value) => target.gameObject.SendMessage(message, value);

@@ -237,7 +237,7 @@ public class WeaponTests : SceneTest
             (false, "Ground", "Nuke"), (true, "Water", "WaterExplode"), (false, "EXPLODE", "Nuke") })
         {
             var explode = Go("Bomb", "Untagged", 1, 2, 3).AddComponent<BombExplode>();
-            (explode.Nuke, explode.NukeClear, explode.WaterExplode) = (new[] { Prefab("Nuke") }, new[] { Prefab("NukeClear") }, new[] { Prefab("WaterExplode") });
+            Fill(explode);
             (explode.bomb, explode.nuke) = (bomb, !bomb);
             Send(explode, "OnCollisionEnter", Contact("Tree"));
             Send(explode, "OnCollisionEnter", Contact(surface));
@@ -287,8 +287,7 @@ public class WeaponTests : SceneTest
             ("Fueltank", "Fueltank"), ("BuildingDevide", "Brick"), ("Palm", "PalmLeaf") })
         {
             var bullet = Add<Bullehitobjects>("Bullet");
-            foreach (var field in typeof(Bullehitobjects).GetFields())
-                if (field.FieldType == typeof(GameObject[])) field.SetValue(bullet, new[] { Prefab(field.Name) });
+            Fill(bullet);
             var hit = Contact(surface);
             Send(bullet, "OnCollisionEnter", hit);
             Send(bullet, "OnCollisionEnter", hit);
