@@ -53,8 +53,8 @@ namespace UnityEngine
 
     public struct Ray
     {
-        public Vector3 origin, direction;
-        public Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.Normalized(); }
+        internal Vector3 origin, direction;
+        internal Ray(Vector3 origin, Vector3 direction) { this.origin = origin; this.direction = direction.Normalized(); }
     }
 
     public struct RaycastHit
@@ -66,7 +66,7 @@ namespace UnityEngine
 
     public struct LayerMask
     {
-        public int value;
+        int value;
         public static implicit operator int(LayerMask mask) => mask.value;
         public static implicit operator LayerMask(int value) => new LayerMask { value = value };
     }
