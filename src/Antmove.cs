@@ -45,6 +45,9 @@ public class Antmove : MonoBehaviour
 	
 	GameObject takesugar;
 	
+	// Set while that timer runs, so the per-frame starts below do not stack up copies of it.
+	bool waiting, goingBack, stunned;
+	
 	void Start()
 
 	
@@ -235,9 +238,8 @@ public class Antmove : MonoBehaviour
 			
 				if(gameObject.tag == "WormHasSugar"){
 					
-				// A new 34 s coroutine starts every frame while the tag is WormHasSugar. Those
-				// still pending keep forcing the tag back to Worm1 for up to 34 s after the first
-				// fires.
+				// Called every frame while the tag is WormHasSugar, but only one 34 s timer runs
+				// at a time; it sends the worm back to Worm1.
 				StartCoroutine(WormGoback());
 				
 					target = GameObject.FindGameObjectsWithTag("AntHome");
@@ -485,8 +487,8 @@ public class Antmove : MonoBehaviour
 			}
 			}
 			
-			// Set by OnTriggerEnter when ants crowd. The ant heads home slowly until Wait turns it
-			// into a carrier.
+			// Set by OnTriggerEnter when ants crowd. The ant heads home slowly until its Wait2
+			// sends it back to AntMain.
 			if(gameObject.tag == "Walkaway"){
 				
 				target = GameObject.FindGameObjectsWithTag("AntHome");
@@ -787,8 +789,8 @@ void OnTriggerEnter(Collider other){
 			
 		 gameObject.tag = "Walkaway";
 		 
-		 // Both coroutines wait the same 0.6 s. Which tag sticks depends on which resumes last in
-		 // that frame.
+		 // Both coroutines wait the same 0.6 s. Wait2, started second, resumes last in that frame,
+		 // so the ant searches again as AntMain.
 		 StartCoroutine(Wait ()); 
 		 
 		 StartCoroutine(Wait2 ());
@@ -822,11 +824,15 @@ void OnTriggerEnter(Collider other){
 	}
 	
 	/// <summary>
-	/// Shared delay, Avoid, of 0.6 s. Every path that starts Wait ends with the ant carrying sugar.
+	/// Shared delay, Avoid, of 0.6 s. A Wait that finishes makes the ant a carrier; only one runs
+	/// at a time.
 	/// </summary>
 	IEnumerator Wait (){ // This will make ant wait little time for get real sugar and get back home
 
+			if(waiting) yield break;
+			waiting = true;
 			yield return new WaitForSeconds(Avoid);
+			waiting = false;
 
 
 			tag = "AntHassugar";
@@ -842,7 +848,10 @@ void OnTriggerEnter(Collider other){
 		
 		IEnumerator WormGoback (){ // Just add some delay make sure worm in middle of go back home 
 
+			if(goingBack) yield break;
+			goingBack = true;
 			yield return new WaitForSeconds(34);
+			goingBack = false;
 
 
 			tag = "Worm1";
@@ -858,7 +867,10 @@ void OnTriggerEnter(Collider other){
 		
 		IEnumerator StundW (){
 
+			if(stunned) yield break;
+			stunned = true;
 			yield return new WaitForSeconds(3);
+			stunned = false;
 
 
 			tag = "Worm1";

@@ -20,17 +20,20 @@ public class BearTrap : MonoBehaviour
 	/// </summary>
 	public void OnTriggerEnter(Collider other){  //if something come to bear trap it will replace with bearclone 
 		
+		if(!EXP) return;
 		if(other.GetComponent<Collider>().tag == "Antfeeler"){
 			
 			Instantiate(BearTrapclone[UnityEngine.Random.Range(0,BearTrapclone.Length)],gameObject.transform.position,gameObject.transform.rotation);
-			// Destroy only takes effect at the end of the frame, so another trigger in the same
-			// step can still spawn a second clone.
+			// Destroy only takes effect at the end of the frame, so EXP stops another trigger in
+			// the same step from spawning a second clone.
+			EXP = false;
 			Destroy (gameObject);
 		
 	}
 			if(other.GetComponent<Collider>().tag == "WormCell"){
 			
 			Instantiate(BearTrapclone[UnityEngine.Random.Range(0,BearTrapclone.Length)],gameObject.transform.position,gameObject.transform.rotation);
+			EXP = false;
 			Destroy (gameObject);
 			
 	}
@@ -38,6 +41,7 @@ public class BearTrap : MonoBehaviour
 			if(other.GetComponent<Collider>().tag == "SugarCubeinside"){
 			
 			Instantiate(BearTrapclone[UnityEngine.Random.Range(0,BearTrapclone.Length)],gameObject.transform.position,gameObject.transform.rotation);
+			EXP = false;
 			Destroy (gameObject);
 			
 	}

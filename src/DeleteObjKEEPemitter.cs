@@ -9,11 +9,9 @@ public class DeleteObjKEEPemitter : MonoBehaviour
     public float timerdel = 11;
 
 
-    // Update is called once per frame
-    void Update()
+    void Start()
     {
-        // Each frame starts another Wait; the first to finish detaches the emitter and removes
-        // this object 10 seconds later.
+        // One Wait: it detaches the emitter and removes this object 10 seconds later.
         StartCoroutine(Wait());
     }
     /// <summary>

@@ -31,7 +31,7 @@ public class PlaneCrash : MonoBehaviour {
             // Two explosions spawn: one at the ground contact and one at the plane's own position
             // with a fixed look direction.
             var contact = other.contacts[0];
-            var rot = Quaternion.FromToRotation(Vector3.zero, contact.normal);
+            var rot = Quaternion.FromToRotation(Vector3.up, contact.normal);
             var pos = contact.point;
             Instantiate(Explosion2, pos, rot);
 

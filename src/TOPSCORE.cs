@@ -70,7 +70,8 @@ public class TOPSCORE : MonoBehaviour {
             + "\n" + PlayerPrefs.GetString("Player name") + space + score;
 
 
-            GetComponent<Text>().text = placer;
+            // A new record keeps its "NEW High Score" line until the next refresh.
+            if (!newHighScore) GetComponent<Text>().text = placer;
         }
                 timeer = 2f;
     }

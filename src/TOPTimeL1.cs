@@ -61,7 +61,8 @@ public class TOPTimeL1 : MonoBehaviour {
             + "\nYour Time" + space + PlayerPrefs.GetString("Player name") + space + toptime;
 
 
-            GetComponent<Text>().text = placer;
+            // A new best keeps its "NEW time" line.
+            if (!toptimeset) GetComponent<Text>().text = placer;
         }
     }
 

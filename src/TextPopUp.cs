@@ -11,7 +11,8 @@ public class TextPopUp : MonoBehaviour
 {
     Animator anim;
     /// <summary>
-    /// Cleared at the start of Showtext and set again only when the full cycle ends.
+    /// Cleared at the start of Showtext and set again when the full cycle ends or the object is
+    /// deactivated.
     /// </summary>
     bool ShowText = true;
 
@@ -29,13 +30,18 @@ public class TextPopUp : MonoBehaviour
 
     }
 
+    // Deactivating this object stops a running Showtext, so the gate reopens here.
+    void OnDisable()
+    {
+        ShowText = true;
+    }
+
     public void Popup()
     {
-        // This clear happens before the gate, so a call made while a message is running empties
-        // the text, and the running coroutine then keeps appending to it.
-        GetComponent<Text>().text = string.Empty;
+        // The clear is behind the gate, so a call made while a message is running leaves it whole.
         if (ShowText)
         {
+            GetComponent<Text>().text = string.Empty;
             string[] message;
             message = new string[]
             {
@@ -52,10 +58,9 @@ public class TextPopUp : MonoBehaviour
 
     public void Popupcratethurmite()
     {
-        // This call also clears the text before the gate, the same way Popup does.
-        GetComponent<Text>().text = string.Empty;
         if (ShowText)
         {
+            GetComponent<Text>().text = string.Empty;
             string[] message;
             message = new string[]
             {
@@ -68,7 +73,7 @@ public class TextPopUp : MonoBehaviour
     }
 
     /// <summary>
-    /// From here on, the popups leave the current text alone when the gate is closed.
+    /// Like those above, the popups below leave the current text alone when the gate is closed.
     /// </summary>
     public void PopupcrateNuke()
     {

@@ -27,6 +27,12 @@ public class TextPopUpBig : MonoBehaviour
 
     }
 
+    // Deactivating the banner stops a running Showtext, so the gate reopens here.
+    void OnDisable()
+    {
+        ShowText = true;
+    }
+
     /// <summary>
     /// Each public method below offers one or more fixed texts and picks one at random. The gate
     /// closes only inside Showtext, so a call made while a banner is running shows nothing.

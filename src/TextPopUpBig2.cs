@@ -16,6 +16,11 @@ void Start () {
             GameObject newDistext2 = GameObject.Find("DisplayText2");
         anim = newDistext2.GetComponent<Animator>();
 }
+
+// Deactivating this object stops a running Showtext, so the gate reopens here.
+void OnDisable () {
+		ShowText = true;
+}
 	
 	/// <summary>
 	/// Each of these entry points is ignored while a headline is still running, so calls are

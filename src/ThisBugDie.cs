@@ -148,6 +148,11 @@ void Start () {
 			HitList.Hit7done = true;
       		PlayerPrefs.SetInt("hitSave7",1);
 		}
+		if(hit8)
+		{
+			HitList.Hit8done = true;
+      		PlayerPrefs.SetInt("hitSave8",1);
+		}
 		
 	
 		if(rescue)

@@ -28,9 +28,9 @@ public class Walldestroy : MonoBehaviour
 		if (flag)
 		{
 			Object.Instantiate<GameObject>(this.Wall[Random.Range(0, this.Wall.Length)], base.gameObject.transform.position, base.gameObject.transform.rotation);
-			// The flags stop a second spawn from another hit in the same step, before Destroy
-			// takes effect.
-			this.off = false;
+			// Each spawn clears all three flags, so no second spawn comes from another hit in the
+			// same step, before Destroy takes effect.
+			this.off = this.off2 = this.off3 = false;
 			Object.Destroy(base.gameObject);
 		}
 	}
@@ -41,7 +41,7 @@ public class Walldestroy : MonoBehaviour
 		if (flag)
 		{
 			Object.Instantiate<GameObject>(this.Wall[Random.Range(0, this.Wall.Length)], base.gameObject.transform.position, base.gameObject.transform.rotation);
-			this.off2 = false;
+			this.off = this.off2 = this.off3 = false;
 			Object.Destroy(base.gameObject);
 		}
 		bool flag2 = this.particaltrigger && other2.gameObject.tag == "Nukedamage" && this.off3;
@@ -51,7 +51,7 @@ public class Walldestroy : MonoBehaviour
 			// with the wall's rotation.
 			Quaternion rotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
 			Object.Instantiate<GameObject>(this.Wall[Random.Range(0, this.Wall.Length)], base.gameObject.transform.position, rotation);
-			this.off3 = false;
+			this.off = this.off2 = this.off3 = false;
 			Object.Destroy(base.gameObject);
 		}
 	}

@@ -9,6 +9,11 @@ public class WeoponSelect : MonoBehaviour
 
 	private bool forward1;
 
+	// Set while a turn is pending, so a second click within the second does not flip again.
+	private bool turning;
+
+	private bool turning1;
+
 	public LayerMask Maskedlayers;
 
 	private GameObject Canvass1;
@@ -39,7 +44,7 @@ public class WeoponSelect : MonoBehaviour
 			if (flag)
 			{
 				// forward flips only 1 second after the animation starts, so clicks within that
-				// second replay the same animation.
+				// second replay the same animation, and only the first of them flips it.
 				bool flag2 = this.forward;
 				if (flag2)
 				{
@@ -74,14 +79,20 @@ public class WeoponSelect : MonoBehaviour
 
 	private IEnumerator timer()
 	{
+		if (this.turning) yield break;
+		this.turning = true;
 		yield return new WaitForSeconds(1f);
+		this.turning = false;
 		this.forward = !this.forward;
 		yield break;
 	}
 
 	private IEnumerator timer2()
 	{
+		if (this.turning1) yield break;
+		this.turning1 = true;
 		yield return new WaitForSeconds(1f);
+		this.turning1 = false;
 		this.forward1 = !this.forward1;
 		yield break;
 	}

@@ -12,7 +12,7 @@ public class loadmenu2 : MonoBehaviour
 		this.timer = 12f;
 	}
 
-	private void FixedUpdate()
+	private void Update()
 	{
 		this.timer -= Time.deltaTime;
 		bool key = Input.GetKeyDown(KeyCode.Escape);

@@ -50,6 +50,14 @@ public class ColonyTests : SceneTest
         Assert.Equal("StunDworm", worm.tag);
         Send(worm, "OnTriggerEnter", Col("Needmyspace"));
         Assert.Equal("Walkaway", worm.tag);
+        Run(1);
+        Assert.Equal("AntMain", worm.tag);
+        worm.tag = "WormHasSugar";
+        Run(34.2f, 0.1f);
+        Assert.Equal("Worm1", worm.tag);
+        Send(worm, "OnCollisionStay", Contact("WormCell"));
+        Run(1);
+        Assert.Equal("WormStop", worm.tag);
     }
 
     [Fact]
@@ -121,9 +129,14 @@ public class ColonyTests : SceneTest
         Go("Touch").AddComponent<TouchToMouse>();
         var target = Col("Untagged", "Button").gameObject.AddComponent<Tapped>();
         Input.mousePosition = new Vector3(0.2f, 0.2f, 0);
-        Input.touches = new[] { new Touch { phase = TouchPhase.Began } };
+        Input.touches = new[] { new Touch { phase = TouchPhase.Began, position = new Vector2(0.2f, 0.2f) } };
         Engine.Frame(1 / 60f);
         Assert.Equal(1, target.taps);
+        Input.mousePosition = new Vector3(7, 7, 0);
+        Input.touches = new[] { new Touch { phase = TouchPhase.Began, position = new Vector2(7, 7) },
+            new Touch { phase = TouchPhase.Began, position = new Vector2(0.2f, 0.2f) } };
+        Engine.Frame(1 / 60f);
+        Assert.Equal(2, target.taps);
     }
 
     [Fact]
@@ -164,6 +177,7 @@ public class ColonyTests : SceneTest
         {
             var trap = Go("Trap", "Trap", 3, 0, 4).AddComponent<BearTrap>();
             trap.BearTrapclone = new[] { Body("TrapClone") };
+            Engine.Frame(1 / 60f);
             Send(trap, "OnTriggerEnter", Col("Ground"));
             Send(trap, "OnTriggerEnter", Col(tag));
             Engine.Frame(1 / 60f);

@@ -194,6 +194,9 @@ public class FrameTests : SceneTest
         Assert.NotNull(emit.transform.parent);
         Run(0.2f);
         AssertDetached(emit);
+        emit.maxEmission = 20;
+        Engine.Frame(1 / 60f);
+        Assert.Equal(20, emit.maxEmission);
         Run(9.8f);
         Assert.True(missile);
         Run(0.2f);

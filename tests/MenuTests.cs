@@ -58,7 +58,7 @@ public class MenuTests : SceneTest
         PlayerPrefs.SetString("Player name", "ME");
         Run(1.9f);
         foreach (var (score, winner, shown) in new[] {
-            (900, "ACE", "NEW High Score: ACE  :900\n"), (1200, "BOB", "High Score: BOB  :1200\nME  :1200"),
+            (900, "ACE", "NEW High Score: ACE  :900\n"), (1200, "BOB", "NEW High Score: BOB  :1200\n"),
             (1000, "CAT", "High Score: BOB  :1200\nME  :1000") })
         {
             PlayerPrefs.SetInt("Score", score);
@@ -77,7 +77,7 @@ public class MenuTests : SceneTest
     {
         PlayerPrefs.SetString("Player name", "ME");
         foreach (var (time, winner, shown) in new[] {
-            (47.5f, "ACE", "NEW time: ACE  :47.5\n"), (41.5f, "BOB", "Quickest Time: BOB  :41.5\nYour Time  :ME  :41.5"),
+            (47.5f, "ACE", "NEW time: ACE  :47.5\n"), (41.5f, "BOB", "NEW time: BOB  :41.5\n"),
             (50f, "CAT", "Quickest Time: BOB  :41.5\nYour Time  :ME  :50") })
         {
             PlayerPrefs.SetFloat("Fastesttime", time);

@@ -55,9 +55,8 @@ public class TextTests : SceneTest
         string shown = TextOf(popup);
         Assert.True(shown.Length >= 8);
         popup.PopupGoodhit();
-        Assert.Equal(shown, TextOf(popup));
         popup.Popup();
-        Assert.Equal("", TextOf(popup));
+        Assert.Equal(shown, TextOf(popup));
         Run(2.5f);
         popup.PopupGoodhit();
         Assert.Equal("DisplayTextin", display.state);
