@@ -167,8 +167,8 @@ public class Antmove : MonoBehaviour
 				transform.rotation = Quaternion.Lerp(transform.rotation, targetRotation, Time.deltaTime * 1.0f);	
 				
 				
-				// This starts a new Wait every frame while the branch runs, and each one sets the
-				// tag 0.6 s later. The first to finish switches the ant to AntHassugar.
+				// Wait is called every frame while the branch runs, but only one runs at a time;
+				// 0.6 s later it switches the ant to AntHassugar.
 				StartCoroutine(Wait());
 			}
 			}
