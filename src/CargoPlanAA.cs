@@ -40,11 +40,11 @@ public class CargoPlanAA : MonoBehaviour
 
         if (Targetobj == true)
         {
-            Targetss = base.transform;
+            Targetss = transform;
             Targetss.rotation = Quaternion.Lerp(Targetss.rotation, Targetss.rotation, Time.deltaTime * turnspeed);
             // Turning is an instant LookAt; the Lerp above blends a rotation with itself and
             // changes nothing.
-            base.transform.LookAt(myTarget);
+            transform.LookAt(myTarget);
             Targetobj = false;
         }
         if (Input.GetMouseButton(0))

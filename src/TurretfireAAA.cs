@@ -32,23 +32,21 @@ public class TurretfireAAA : MonoBehaviour
 	{
 		// The timer keeps growing with no target, so the first shot comes as soon as an enemy
 		// enters.
-		this.timer += Time.deltaTime;
-		if (this.mytarget)
+		timer += Time.deltaTime;
+		if (mytarget)
 		{
-			bool flag = this.timer > this.coolDown;
-			if (flag)
+			if (timer > coolDown)
 			{
-				this.Fire();
+				Fire();
 			}
 		}
 	}
 
 	private void OnTriggerEnter(Collider target)
 	{
-		bool flag = target.gameObject.tag == "Enemy";
-		if (flag)
+		if (target.gameObject.tag == "Enemy")
 		{
-			this.mytarget = target.GetComponent<Collider>().gameObject.transform;
+			mytarget = target.GetComponent<Collider>().gameObject.transform;
 		}
 	}
 
@@ -58,34 +56,32 @@ public class TurretfireAAA : MonoBehaviour
 	/// </summary>
 	private void OnTriggerStay(Collider target)
 	{
-		bool flag = target.gameObject.tag == "Enemy";
-		if (flag)
+		if (target.gameObject.tag == "Enemy")
 		{
-			this.mytarget = target.GetComponent<Collider>().gameObject.transform;
+			mytarget = target.GetComponent<Collider>().gameObject.transform;
 		}
 	}
 
 	private void OnTriggerExit(Collider target)
 	{
-		bool flag = target.gameObject.tag == "Enemy";
-		if (flag)
+		if (target.gameObject.tag == "Enemy")
 		{
 			// Any enemy leaving clears the target, even if others remain; OnTriggerStay sets one
 			// again.
-			this.mytarget = null;
+			mytarget = null;
 		}
 	}
 
 	private void Fire()
 	{
-		GameObject gameObject = Object.Instantiate<GameObject>(this.particlePrefab, base.transform.position, base.transform.rotation);
-		Object.Destroy(gameObject, 5f);
-		Rigidbody rigidbody = Object.Instantiate<Rigidbody>(this.emptyshell, this.shellcasepos.position, this.shellcasepos.rotation);
+		GameObject particle = Instantiate(particlePrefab, transform.position, transform.rotation);
+		Destroy(particle, 5f);
+		Rigidbody shellInstance = Instantiate(emptyshell, shellcasepos.position, shellcasepos.rotation);
 		// The empty shell goes out along the turret's local right, and the projectile along its
 		// local forward.
-		rigidbody.velocity = base.transform.TransformDirection(Vector3.right * this.emptyshellspeed);
-		Rigidbody rigidbody2 = Object.Instantiate<Rigidbody>(this.projectile, base.transform.position, base.transform.rotation);
-		rigidbody2.velocity = base.transform.TransformDirection(Vector3.forward * this.projectileSpeed);
-		this.timer = 0f;
+		shellInstance.velocity = transform.TransformDirection(Vector3.right * emptyshellspeed);
+		Rigidbody instance = Instantiate(projectile, transform.position, transform.rotation);
+		instance.velocity = transform.TransformDirection(Vector3.forward * projectileSpeed);
+		timer = 0f;
 	}
 }

@@ -20,20 +20,18 @@ public class TurretfireAAAShip : MonoBehaviour
 	{
 		// In FixedUpdate, Time.deltaTime gives the fixed step, so the cooldown advances once per
 		// physics step.
-		this.timer += Time.deltaTime;
-		bool flag = this.mytargetscud && this.timer > this.coolDown;
-		if (flag)
+		timer += Time.deltaTime;
+		if (mytargetscud && timer > coolDown)
 		{
-			this.Fire();
+			Fire();
 		}
 	}
 
 	private void OnTriggerStay(Collider other)
 	{
-		bool flag = other.gameObject.tag == "Scud";
-		if (flag)
+		if (other.gameObject.tag == "Scud")
 		{
-			this.mytargetscud = other.gameObject.transform;
+			mytargetscud = other.gameObject.transform;
 		}
 	}
 
@@ -42,17 +40,16 @@ public class TurretfireAAAShip : MonoBehaviour
 	/// </summary>
 	private void OnTriggerExit(Collider other)
 	{
-		bool flag = other.gameObject.transform == this.mytargetscud;
-		if (flag)
+		if (other.gameObject.transform == mytargetscud)
 		{
-			this.mytargetscud = null;
+			mytargetscud = null;
 		}
 	}
 
 	private void Fire()
 	{
-		Rigidbody rigidbody = Object.Instantiate<Rigidbody>(this.projectile, base.transform.position, base.transform.rotation);
-		rigidbody.velocity = base.transform.TransformDirection(Vector3.forward * this.projectileSpeed);
-		this.timer = 0f;
+		Rigidbody instance = Instantiate(projectile, transform.position, transform.rotation);
+		instance.velocity = transform.TransformDirection(Vector3.forward * projectileSpeed);
+		timer = 0f;
 	}
 }

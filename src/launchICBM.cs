@@ -13,10 +13,9 @@ public class launchICBM : MonoBehaviour
 	{
 		// Only an object named exactly "AAA" starts the launch; onoff is cleared only after the
 		// wait ends.
-		bool flag = this.onoff && other.gameObject.name == "AAA";
-		if (flag)
+		if (onoff && other.gameObject.name == "AAA")
 		{
-			base.StartCoroutine(this.launchit());
+			StartCoroutine(launchit());
 		}
 	}
 
@@ -25,11 +24,10 @@ public class launchICBM : MonoBehaviour
 	/// </summary>
 	private IEnumerator launchit()
 	{
-		yield return new WaitForSeconds(this.RocketLaunchin);
-		base.GetComponentInParent<ICBM>().enabled = true;
-		this.Rocketengin.SetActive(true);
-		base.gameObject.GetComponent<TrailRenderer>().enabled = true;
-		this.onoff = false;
-		yield break;
+		yield return new WaitForSeconds(RocketLaunchin);
+		GetComponentInParent<ICBM>().enabled = true;
+		Rocketengin.SetActive(true);
+		gameObject.GetComponent<TrailRenderer>().enabled = true;
+		onoff = false;
 	}
 }
