@@ -13,19 +13,18 @@ public class addforce : MonoBehaviour
 	{
 		// A random sideways push between Neg and Pos on x and z lasts 0.1 seconds; needs a
 		// ConstantForce.
-		this.Force.x = Random.Range(this.Neg, this.Pos);
-		this.Force.z = Random.Range(this.Neg, this.Pos);
-		base.GetComponent<ConstantForce>().force = this.Force;
-		base.StartCoroutine(this.Delay());
+		Force.x = Random.Range(Neg, Pos);
+		Force.z = Random.Range(Neg, Pos);
+		GetComponent<ConstantForce>().force = Force;
+		StartCoroutine(Delay());
 	}
 
 	private IEnumerator Delay()
 	{
 		yield return new WaitForSeconds(0.1f);
 		// The int overload with equal bounds returns 0, clearing the push.
-		this.Force.x = Random.Range(0, 0);
-		this.Force.z = Random.Range(0, 0);
-		base.GetComponent<ConstantForce>().force = this.Force;
-		yield break;
+		Force.x = Random.Range(0, 0);
+		Force.z = Random.Range(0, 0);
+		GetComponent<ConstantForce>().force = Force;
 	}
 }

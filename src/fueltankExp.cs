@@ -12,52 +12,46 @@ public class fueltankExp : MonoBehaviour
 
 	private void Start()
 	{
-		this.onoff = true;
+		onoff = true;
 	}
 
 	private void OnTriggerEnter(Collider other)
 	{
-		bool flag = other.GetComponent<Collider>().tag == "GasLeak";
-		if (flag)
+		if (other.GetComponent<Collider>().tag == "GasLeak")
 		{
 			// Counting from 0, the fourth "GasLeak" hit makes Tick exceed 3, which spawns fire and
 			// removes the tank.
-			this.Tick += 1f;
-			bool flag2 = this.Tick > 3f && this.onoff;
-			if (flag2)
+			Tick += 1f;
+			if (Tick > 3f && onoff)
 			{
 				// The identity rotation keeps the fire upright regardless of the tank's rotation.
 				Quaternion rotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
-				Object.Instantiate<GameObject>(this.FuelFire[Random.Range(0, this.FuelFire.Length)], base.gameObject.transform.position, rotation);
-				this.onoff = false;
-				Object.Destroy(base.gameObject);
+				Instantiate(FuelFire[Random.Range(0, FuelFire.Length)], gameObject.transform.position, rotation);
+				onoff = false;
+				Destroy(gameObject);
 			}
 		}
 		// A "Totaldestroy" hit removes it at once; onoff stops a second fire spawning.
-		bool flag3 = other.gameObject.tag == "Totaldestroy" && this.onoff;
-		if (flag3)
+		if (other.gameObject.tag == "Totaldestroy" && onoff)
 		{
-			Quaternion rotation2 = Quaternion.FromToRotation(Vector3.up, Vector3.up);
-			Object.Instantiate<GameObject>(this.FuelFire[Random.Range(0, this.FuelFire.Length)], base.gameObject.transform.position, rotation2);
-			this.onoff = false;
-			Object.Destroy(base.gameObject);
+			Quaternion rotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
+			Instantiate(FuelFire[Random.Range(0, FuelFire.Length)], gameObject.transform.position, rotation);
+			onoff = false;
+			Destroy(gameObject);
 		}
 		// For buildings, "AAplane" hits add to the same Tick; past 12 the fire spawns once, but
 		// the building stays.
-		bool building = this.Building;
-		if (building)
+		if (Building)
 		{
-			bool flag4 = other.gameObject.tag == "AAplane";
-			if (flag4)
+			if (other.gameObject.tag == "AAplane")
 			{
-				this.Tick += 1f;
+				Tick += 1f;
 			}
-			bool flag5 = this.Tick > 12f && this.onoff;
-			if (flag5)
+			if (Tick > 12f && onoff)
 			{
-				this.onoff = false;
-				Quaternion rotation3 = Quaternion.FromToRotation(Vector3.up, Vector3.up);
-				Object.Instantiate<GameObject>(this.FuelFire[Random.Range(0, this.FuelFire.Length)], base.gameObject.transform.position, rotation3);
+				onoff = false;
+				Quaternion rotation = Quaternion.FromToRotation(Vector3.up, Vector3.up);
+				Instantiate(FuelFire[Random.Range(0, FuelFire.Length)], gameObject.transform.position, rotation);
 			}
 		}
 	}

@@ -16,13 +16,12 @@ public class hingeStop : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
-		this.timer -= Time.deltaTime;
-		bool flag = this.timer < 0f && this.Jointin;
-		if (flag)
+		timer -= Time.deltaTime;
+		if (timer < 0f && Jointin)
 		{
-			base.gameObject.GetComponent<HingeJoint>().breakForce = 0f;
-			base.gameObject.GetComponent<HingeJoint>().breakTorque = 0f;
-			this.Jointin = false;
+			gameObject.GetComponent<HingeJoint>().breakForce = 0f;
+			gameObject.GetComponent<HingeJoint>().breakTorque = 0f;
+			Jointin = false;
 		}
 	}
 }
