@@ -10,19 +10,17 @@ public class Typeouttext : MonoBehaviour
 	/// </summary>
 	private void Start()
 	{
-		string text = base.GetComponent<Text>().text;
-		base.GetComponent<Text>().text = string.Empty;
-		string text2 = text;
-		base.StartCoroutine(this.Showtext(text2, 0.5f, 0.05f));
+		string text = GetComponent<Text>().text;
+		GetComponent<Text>().text = string.Empty;
+		StartCoroutine(Showtext(text, 0.5f, 0.05f));
 	}
 
 	private IEnumerator Showtext(string message1, float delay, float letterPause)
 	{
 		foreach (char letter in message1.ToCharArray())
 		{
-			base.GetComponent<Text>().text += letter;
+			GetComponent<Text>().text += letter;
 			yield return new WaitForSeconds(letterPause);
 		}
-		yield break;
 	}
 }

@@ -12,28 +12,25 @@ public class Typeouttext2 : MonoBehaviour
 
 	private void Start()
 	{
-		this.type = false;
-		string text = base.GetComponent<Text>().text;
-		base.GetComponent<Text>().text = string.Empty;
-		string text2 = text;
-		base.StartCoroutine(this.Showtext(text2, 0.5f, 0.005f));
+		type = false;
+		string text = GetComponent<Text>().text;
+		GetComponent<Text>().text = string.Empty;
+		StartCoroutine(Showtext(text, 0.5f, 0.005f));
 	}
 
 	private void Update()
 	{
 		// The clock cycles: type turns on below 0.02 and off below 0, then resets to 2.5, giving a
 		// short sound window every 2.5 seconds.
-		this.timersss -= Time.deltaTime;
-		bool flag = this.timersss < 0.02f;
-		if (flag)
+		timersss -= Time.deltaTime;
+		if (timersss < 0.02f)
 		{
-			this.type = true;
+			type = true;
 		}
-		bool flag2 = this.timersss < 0f;
-		if (flag2)
+		if (timersss < 0f)
 		{
-			this.type = false;
-			this.timersss = 2.5f;
+			type = false;
+			timersss = 2.5f;
 		}
 	}
 
@@ -41,16 +38,14 @@ public class Typeouttext2 : MonoBehaviour
 	{
 		foreach (char letter in message1.ToCharArray())
 		{
-			base.GetComponent<Text>().text += letter;
+			GetComponent<Text>().text += letter;
 			yield return new WaitForSeconds(letterPause);
-			bool flag = this.type;
-			if (flag)
+			if (type)
 			{
 				// playsoundclip needs at least one clip once type is true.
-				AudioSource.PlayClipAtPoint(this.playsoundclip[Random.Range(0, this.playsoundclip.Length)], base.transform.position);
+				AudioSource.PlayClipAtPoint(playsoundclip[Random.Range(0, playsoundclip.Length)], transform.position);
 				yield return new WaitForSeconds(0f);
 			}
 		}
-		yield break;
 	}
 }

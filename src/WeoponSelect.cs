@@ -26,8 +26,7 @@ public class WeoponSelect : MonoBehaviour
 
 	private void Start()
 	{
-		GameObject gameObject = GameObject.Find("ButtonHolder");
-		this.anim = gameObject.GetComponent<Animator>();
+		anim = GameObject.Find("ButtonHolder").GetComponent<Animator>();
 	}
 
 	/// <summary>
@@ -36,42 +35,37 @@ public class WeoponSelect : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
-		bool mouseButtonDown = Input.GetMouseButtonDown(0);
-		if (mouseButtonDown)
+		if (Input.GetMouseButtonDown(0))
 		{
-			this.ray = Camera.main.ScreenPointToRay(Input.mousePosition);
-			bool flag = Physics.Raycast(this.ray, out this.hit, float.PositiveInfinity, this.Maskedlayers) && this.hit.collider.gameObject.tag == "Turret";
-			if (flag)
+			ray = Camera.main.ScreenPointToRay(Input.mousePosition);
+			if (Physics.Raycast(ray, out hit, Mathf.Infinity, Maskedlayers) && hit.collider.gameObject.tag == "Turret")
 			{
 				// forward flips only 1 second after the animation starts, so clicks within that
 				// second replay the same animation, and only the first of them flips it.
-				bool flag2 = this.forward;
-				if (flag2)
+				if (forward)
 				{
 					Debug.Log("ColliderHit :)");
-					this.anim.Play("Weaponscrollin");
-					base.StartCoroutine("timer");
+					anim.Play("Weaponscrollin");
+					StartCoroutine("timer");
 				}
 				else
 				{
-					this.anim.Play("Weaponscrollout");
-					base.StartCoroutine("timer");
+					anim.Play("Weaponscrollout");
+					StartCoroutine("timer");
 				}
 			}
 			// On a miss the hit has no collider, so it is checked for null before reading the tag.
-			bool flag3 = this.hit.collider != null && this.hit.collider.gameObject.tag == "BACK";
-			if (flag3)
+			if (hit.collider != null && hit.collider.gameObject.tag == "BACK")
 			{
-				bool flag4 = this.forward1;
-				if (flag4)
+				if (forward1)
 				{
-					this.anim.Play("WeaponscrolloutSP");
-					base.StartCoroutine("timer2");
+					anim.Play("WeaponscrolloutSP");
+					StartCoroutine("timer2");
 				}
 				else
 				{
-					this.anim.Play("WeaponscrollinSP");
-					base.StartCoroutine("timer2");
+					anim.Play("WeaponscrollinSP");
+					StartCoroutine("timer2");
 				}
 			}
 		}
@@ -79,21 +73,19 @@ public class WeoponSelect : MonoBehaviour
 
 	private IEnumerator timer()
 	{
-		if (this.turning) yield break;
-		this.turning = true;
+		if (turning) yield break;
+		turning = true;
 		yield return new WaitForSeconds(1f);
-		this.turning = false;
-		this.forward = !this.forward;
-		yield break;
+		turning = false;
+		forward = !forward;
 	}
 
 	private IEnumerator timer2()
 	{
-		if (this.turning1) yield break;
-		this.turning1 = true;
+		if (turning1) yield break;
+		turning1 = true;
 		yield return new WaitForSeconds(1f);
-		this.turning1 = false;
-		this.forward1 = !this.forward1;
-		yield break;
+		turning1 = false;
+		forward1 = !forward1;
 	}
 }

@@ -11,8 +11,7 @@ public class clickScreenRestart : MonoBehaviour
 	/// </summary>
 	private void Update()
 	{
-		bool mouseButtonDown = Input.GetMouseButtonDown(0);
-		if (mouseButtonDown)
+		if (Input.GetMouseButtonDown(0))
 		{
 			Application.LoadLevel("Mainlevel");
 		}

@@ -4,8 +4,7 @@ public class exitmenu : MonoBehaviour
 {
 	private void Update()
 	{
-		bool key = Input.GetKeyDown(KeyCode.Escape);
-		if (key)
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			Application.LoadLevel("Menue");
 		}

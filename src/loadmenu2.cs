@@ -9,19 +9,17 @@ public class loadmenu2 : MonoBehaviour
 	/// </summary>
 	private void Start()
 	{
-		this.timer = 12f;
+		timer = 12f;
 	}
 
 	private void Update()
 	{
-		this.timer -= Time.deltaTime;
-		bool key = Input.GetKeyDown(KeyCode.Escape);
-		if (key)
+		timer -= Time.deltaTime;
+		if (Input.GetKeyDown(KeyCode.Escape))
 		{
 			Application.LoadLevel("Menue");
 		}
-		bool flag = this.timer < 0f;
-		if (flag)
+		if (timer < 0f)
 		{
 			Application.LoadLevel("Menue");
 		}
