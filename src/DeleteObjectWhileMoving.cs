@@ -50,17 +50,17 @@ public class DeleteObjectWhileMoving : MonoBehaviour
                 Rigidbody projectile;
                 Quaternion CubeRot;
                 CubeRot = Quaternion.FromToRotation(Vector3.zero, Vector3.zero);
-                projectile = (Rigidbody)Instantiate(Srapnal, transform.position, CubeRot);
+                projectile = Instantiate(Srapnal, transform.position, CubeRot);
                 // TransformDirection turns local right into world space, so shrapnel flies along
                 // the plane's right axis at SrapnalSpeed.
                 projectile.velocity = transform.TransformDirection(Vector3.right * SrapnalSpeed);
                 Rigidbody projectile2;
                 Quaternion CubeRot2;
                 CubeRot2 = Quaternion.FromToRotation(Vector3.zero, Vector3.zero);
-                projectile2 = (Rigidbody)Instantiate(Srapnal2, transform.position, CubeRot2);
+                projectile2 = Instantiate(Srapnal2, transform.position, CubeRot2);
                 projectile2.velocity = transform.TransformDirection(Vector3.right * SrapnalSpeed);
                 Rigidbody projectile3;
-                projectile3 = (Rigidbody)Instantiate(Explode, transform.position, transform.rotation);
+                projectile3 = Instantiate(Explode, transform.position, transform.rotation);
                 projectile3.velocity = transform.TransformDirection(Vector3.right * humanSpeed);
                 Debug.Log("plane destroyed");
                 if (Fueltank)
@@ -81,15 +81,15 @@ public class DeleteObjectWhileMoving : MonoBehaviour
             // Nuke kills score 3 points, AAplane kills score 1.
             Pointcontrol.pointCount += 3;
             Rigidbody projectile3;
-            projectile3 = (Rigidbody)Instantiate(Srapnal, transform.position, transform.rotation);
+            projectile3 = Instantiate(Srapnal, transform.position, transform.rotation);
             projectile3.velocity = transform.TransformDirection(Vector3.right * SrapnalSpeed);
-            projectile3 = (Rigidbody)Instantiate(Explode, transform.position, transform.rotation);
+            projectile3 = Instantiate(Explode, transform.position, transform.rotation);
             projectile3.velocity = transform.TransformDirection(Vector3.right * humanSpeed);
             Debug.Log("plane destroyed");
             Rigidbody projectile4;
             Quaternion CubeRot;
             CubeRot = Quaternion.FromToRotation(Vector3.zero, Vector3.zero);
-            projectile4 = (Rigidbody)Instantiate(Srapnal2, transform.position, CubeRot);
+            projectile4 = Instantiate(Srapnal2, transform.position, CubeRot);
             projectile4.velocity = transform.TransformDirection(Vector3.right * SrapnalSpeed);
 
 
@@ -106,7 +106,7 @@ public class DeleteObjectWhileMoving : MonoBehaviour
             Rigidbody projectile65;
             Quaternion CubeRot;
             CubeRot = Quaternion.FromToRotation(Vector3.zero, Vector3.zero);
-            projectile65 = (Rigidbody)Instantiate(HitBuilding, transform.position, CubeRot);
+            projectile65 = Instantiate(HitBuilding, transform.position, CubeRot);
             projectile65.velocity = transform.TransformDirection(Vector3.right * SrapnalSpeed);
 
 

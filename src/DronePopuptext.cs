@@ -83,7 +83,7 @@ public class DronePopuptext : MonoBehaviour
             "DEPLOY MILITARY MEDICS, SOS SIGNAL DETECTED!"
             };
 
-            StartCoroutine(Showtext(lines[Random.Range(0, lines.Length)].ToString(), 0f, 0.05f));
+            StartCoroutine(Showtext(lines[Random.Range(0, lines.Length)], 0f, 0.05f));
 
         }
     }
@@ -96,7 +96,7 @@ public class DronePopuptext : MonoBehaviour
             "AMMO SITE IN VIEW"
             };
 
-            StartCoroutine(Showtext(lines[Random.Range(0, lines.Length)].ToString(), 0f, 0.05f));
+            StartCoroutine(Showtext(lines[Random.Range(0, lines.Length)], 0f, 0.05f));
 
         }
     }
@@ -109,7 +109,7 @@ public class DronePopuptext : MonoBehaviour
             "DESTROY FUEL TRUCK FOR MORE FUEL - USE AA GUNS"
             };
 
-            StartCoroutine(Showtext(lines[Random.Range(0, lines.Length)].ToString(), 0f, 0.05f));
+            StartCoroutine(Showtext(lines[Random.Range(0, lines.Length)], 0f, 0.05f));
 
         }
 
@@ -122,7 +122,7 @@ public class DronePopuptext : MonoBehaviour
             "GOD LIKE"
             };
 
-            StartCoroutine(Showtext(lines[Random.Range(0, lines.Length)].ToString(), 0f, 0.05f));
+            StartCoroutine(Showtext(lines[Random.Range(0, lines.Length)], 0f, 0.05f));
 
         }
 
@@ -135,7 +135,7 @@ public class DronePopuptext : MonoBehaviour
             "YOU IN THE WRONG CAREER"
             };
 
-            StartCoroutine(Showtext(lines[Random.Range(0, lines.Length)].ToString(), 0f, 0.05f));
+            StartCoroutine(Showtext(lines[Random.Range(0, lines.Length)], 0f, 0.05f));
 
         }
 

@@ -103,7 +103,7 @@ public class DropBomb : MonoBehaviour
     {
         if (NukeARMED == true && Pointcontrol.Crackerammo > 0)
         {
-            Rigidbody nuke2 = Instantiate(Nuke[Random.Range(0, Nuke.Length)], gameObject.transform.position, gameObject.transform.rotation) as Rigidbody;
+            Rigidbody nuke2 = Instantiate(Nuke[Random.Range(0, Nuke.Length)], gameObject.transform.position, gameObject.transform.rotation);
             // The drop takes the parent body's velocity, so it leaves with the aircraft's
             // momentum.
             nuke2.GetComponent<Rigidbody>().velocity = transform.GetComponentInParent<Rigidbody>().velocity;
@@ -123,7 +123,7 @@ public class DropBomb : MonoBehaviour
 
         if (BombARMED == true && Pointcontrol.BearTrapammo>0)
         {
-            Rigidbody bomb2 = Instantiate(Bomb[Random.Range(0, Bomb.Length)], gameObject.transform.position, gameObject.transform.rotation) as Rigidbody;
+            Rigidbody bomb2 = Instantiate(Bomb[Random.Range(0, Bomb.Length)], gameObject.transform.position, gameObject.transform.rotation);
             bomb2.GetComponent<Rigidbody>().velocity = transform.GetComponentInParent<Rigidbody>().velocity;
             Pointcontrol.BearTrapammo--;
 
@@ -133,7 +133,7 @@ public class DropBomb : MonoBehaviour
     {
         if (Pointcontrol.Magammo > 0)
         {
-            Rigidbody drop = Instantiate(SkyDiver[Random.Range(0, SkyDiver.Length)], gameObject.transform.position, gameObject.transform.rotation) as Rigidbody;
+            Rigidbody drop = Instantiate(SkyDiver[Random.Range(0, SkyDiver.Length)], gameObject.transform.position, gameObject.transform.rotation);
             Pointcontrol.Magammo--;
         }
     }
@@ -142,7 +142,7 @@ public class DropBomb : MonoBehaviour
         // Medics draw on Magammo1, separate from the paratroopers' Magammo.
         if (Pointcontrol.Magammo1 > 0)
         {
-            Rigidbody drop = Instantiate(SkyDiverMedic[Random.Range(0, SkyDiverMedic.Length)], gameObject.transform.position, gameObject.transform.rotation) as Rigidbody;
+            Rigidbody drop = Instantiate(SkyDiverMedic[Random.Range(0, SkyDiverMedic.Length)], gameObject.transform.position, gameObject.transform.rotation);
             Pointcontrol.Magammo1--;
         }
     }

@@ -50,22 +50,22 @@ void Start () {
 
     void Fire()
     {
-        GameObject particle = (GameObject)Instantiate(particlePrefab, transform.position, transform.rotation);
+        GameObject particle = Instantiate(particlePrefab, transform.position, transform.rotation);
         Destroy(particle, 5);
         
         Rigidbody shellInstance;
-        shellInstance = Instantiate(emptyshell, shellcasepos.position, shellcasepos.rotation) as Rigidbody;
+        shellInstance = Instantiate(emptyshell, shellcasepos.position, shellcasepos.rotation);
         // The casing is thrown along the turret's local right axis. The recoil body and the
         // projectile go along local forward.
         shellInstance.velocity = transform.TransformDirection(Vector3.right * emptyshellspeed);
 
         Rigidbody GunsShockInstance;
-        GunsShockInstance = Instantiate(GunsShock, GunsShockpos.position, GunsShockpos.rotation) as Rigidbody;
+        GunsShockInstance = Instantiate(GunsShock, GunsShockpos.position, GunsShockpos.rotation);
         GunsShockInstance.velocity = transform.TransformDirection(Vector3.forward * GunsShockspeed);
 
         Rigidbody instance;
        
-        instance = Instantiate(projectile, transform.position, transform.rotation) as Rigidbody;
+        instance = Instantiate(projectile, transform.position, transform.rotation);
         instance.velocity = transform.TransformDirection(Vector3.forward * projectileSpeed);
         AmmoSmall = AmmoSmall - 1;
 
