@@ -30,9 +30,9 @@ public class CreatPeopleManRun : MonoBehaviour
     {
         if (other2.gameObject.tag == "Bomb" && off2 == true)
         {
-            Quaternion rot23;
-            rot23 = Quaternion.FromToRotation(Vector3.up, Vector3.up);
-            Instantiate(People[Random.Range(0, People.Length)], gameObject.transform.position, rot23);
+            Quaternion rot;
+            rot = Quaternion.FromToRotation(Vector3.up, Vector3.up);
+            Instantiate(People[Random.Range(0, People.Length)], gameObject.transform.position, rot);
             off2 = false;
             StartCoroutine(Clear());
 
@@ -41,9 +41,9 @@ public class CreatPeopleManRun : MonoBehaviour
 
         if (other2.gameObject.tag == "Nuke" && off2 == true)
         {
-            Quaternion rot23;
-            rot23 = Quaternion.FromToRotation(Vector3.up, Vector3.up);
-            Instantiate(People[Random.Range(0, People.Length)], gameObject.transform.position, rot23);
+            Quaternion rot;
+            rot = Quaternion.FromToRotation(Vector3.up, Vector3.up);
+            Instantiate(People[Random.Range(0, People.Length)], gameObject.transform.position, rot);
             off2 = false;
             StartCoroutine(Clear());
 
@@ -53,9 +53,9 @@ public class CreatPeopleManRun : MonoBehaviour
         // off3 comes back only through Clear, which only the Bomb and Nuke branches start.
         if (off3 == true && building == true && other2.gameObject.name == "AAA")
         {
-            Quaternion rot23;
-            rot23 = Quaternion.FromToRotation(Vector3.up, Vector3.up);
-            Instantiate(RandomPeople[Random.Range(0, RandomPeople.Length)], gameObject.transform.position, rot23);
+            Quaternion rot;
+            rot = Quaternion.FromToRotation(Vector3.up, Vector3.up);
+            Instantiate(RandomPeople[Random.Range(0, RandomPeople.Length)], gameObject.transform.position, rot);
 
             off3 = false;
 
@@ -66,9 +66,9 @@ public class CreatPeopleManRun : MonoBehaviour
         {
             // A truck also starts driving, and its person appears at SPAW, not at the truck.
             gameObject.GetComponent<MoveVehicle>().enabled = true;
-            Quaternion rot23;
-            rot23 = Quaternion.FromToRotation(Vector3.up, Vector3.up);
-            Instantiate(RandomPeople[Random.Range(0, RandomPeople.Length)], SPAW.transform.position, rot23);
+            Quaternion rot;
+            rot = Quaternion.FromToRotation(Vector3.up, Vector3.up);
+            Instantiate(RandomPeople[Random.Range(0, RandomPeople.Length)], SPAW.transform.position, rot);
             off3 = false;
 
 

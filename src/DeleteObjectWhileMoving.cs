@@ -103,11 +103,11 @@ public class DeleteObjectWhileMoving : MonoBehaviour
             oneclone = false;
             Destroy(gameObject);
             Pointcontrol.pointCount += 3;
-            Rigidbody projectile65;
+            Rigidbody projectile;
             Quaternion CubeRot;
             CubeRot = Quaternion.FromToRotation(Vector3.zero, Vector3.zero);
-            projectile65 = Instantiate(HitBuilding, transform.position, CubeRot);
-            projectile65.velocity = transform.TransformDirection(Vector3.right * SrapnalSpeed);
+            projectile = Instantiate(HitBuilding, transform.position, CubeRot);
+            projectile.velocity = transform.TransformDirection(Vector3.right * SrapnalSpeed);
 
 
 

@@ -46,11 +46,11 @@ public class PlayAnimation : MonoBehaviour {
 
         // Scene objects named WeaponMove and WeaponMove2 must exist with Animators, or Start
         // throws here.
-        var PaintPot = GameObject.Find("WeaponMove");
-        anim2 = PaintPot.GetComponent<Animator>();
+        var weaponMove = GameObject.Find("WeaponMove");
+        anim2 = weaponMove.GetComponent<Animator>();
 
-        var PaintPot2 = GameObject.Find("WeaponMove2");
-        anim7 = PaintPot2.GetComponent<Animator>();
+        var weaponMove2 = GameObject.Find("WeaponMove2");
+        anim7 = weaponMove2.GetComponent<Animator>();
 
         GunMenu.SetActive (false);
         EnterName.SetActive(false);

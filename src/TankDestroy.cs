@@ -8,7 +8,7 @@ using UnityEngine;
 /// </summary>
 public class TankDestroy : MonoBehaviour
 {
-    bool off33;
+    bool off;
     public GameObject[] Explode;
     public GameObject[] Explode1;
 	
@@ -17,7 +17,7 @@ public class TankDestroy : MonoBehaviour
     {
         // While true, the tank can still be destroyed; it is set false on the first qualifying
         // hit.
-        off33 = true;
+        off = true;
 
 
 
@@ -28,7 +28,7 @@ public class TankDestroy : MonoBehaviour
 
 		// Destroy takes effect only at the end of the frame, so without this flag a second trigger
 		// in the same frame would spawn a second set of explosions.
-		if (other.gameObject.tag == "Nukedamage" && off33) {
+		if (other.gameObject.tag == "Nukedamage" && off) {
 
 			// Range with int arguments excludes the maximum, so every index is valid; an empty
 			// array gives Range(0,0) = 0, and indexing it throws.
@@ -36,20 +36,20 @@ public class TankDestroy : MonoBehaviour
 				Explode.Length)], gameObject.transform.position, gameObject.transform.rotation);
 			Instantiate (Explode1 [UnityEngine.Random.Range (0,
 				Explode1.Length)], gameObject.transform.position, gameObject.transform.rotation);
-			off33 = false;
+			off = false;
 			Destroy (gameObject);
 
 
 
 		}
 		// This branch has the same effect as the one above; only the tag that triggers it differs.
-		if (other.gameObject.tag == "Totaldestroy" && off33) {
+		if (other.gameObject.tag == "Totaldestroy" && off) {
 
 			Instantiate (Explode [UnityEngine.Random.Range (0,
 				Explode.Length)], gameObject.transform.position, gameObject.transform.rotation);
 			Instantiate (Explode1 [UnityEngine.Random.Range (0,
 				Explode1.Length)], gameObject.transform.position, gameObject.transform.rotation);
-			off33 = false;
+			off = false;
 			Destroy (gameObject);
 
 
