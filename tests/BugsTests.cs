@@ -4,7 +4,7 @@ using Xunit;
 public class BugsTests : SceneTest
 {
     [Fact]
-    public void J1_AntWalksToSugarThenCarriesItHome()
+    public void AntWalksToSugarThenCarriesItHome()
     {
         var home = Go("Home", "AntHome", 0, 0, -20);
         var sugar = Go("Sugar", "SugarCube", 0, 0, 20);
@@ -31,7 +31,7 @@ public class BugsTests : SceneTest
 public class ColonyTests : SceneTest
 {
     [Fact]
-    public void J1_WormTagsCycleAndOtherStates()
+    public void WormTagsCycleAndOtherStates()
     {
         Go("Home", "AntHome", 0, 0, -20);
         Go("Sugar", "SugarCube", 0, 0, 20);
@@ -61,7 +61,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J2_SugarTakenByAntComesBackAfter12sAndWarnsOnFirstExit()
+    public void SugarTakenByAntComesBackAfter12sAndWarnsOnFirstExit()
     {
         var warning = Prefab("Warning");
         var sugar = Col("SugarCube", "Sugar").gameObject.AddComponent<BugHasSugar>();
@@ -82,7 +82,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J2_WormTakesSugarFor18sAndAFeelerLeavingFreesItIn4s()
+    public void WormTakesSugarFor18sAndAFeelerLeavingFreesItIn4s()
     {
         var sugar = Col("SugarCube", "Sugar").gameObject.AddComponent<BugHasSugar>();
         var worm = Contact("Worm1");
@@ -99,7 +99,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J3_ClickKillsInsectOnMaskedLayerAndClickOnNothingDoesNothing()
+    public void ClickKillsInsectOnMaskedLayerAndClickOnNothingDoesNothing()
     {
         TopCamera();
         var killer = Go("Tapper").AddComponent<BugAntQueenDie>();
@@ -123,7 +123,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J4_TouchOverColliderSendsOnMouseDown()
+    public void TouchOverColliderSendsOnMouseDown()
     {
         TopCamera();
         Go("Touch").AddComponent<TouchToMouse>();
@@ -140,7 +140,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J5_StayingInSugarTurnsColliderOffFor4s()
+    public void StayingInSugarTurnsColliderOffFor4s()
     {
         var space = Go("Space").AddComponent<DisableInMySpace>();
         var collider = space.gameObject.AddComponent<BoxCollider>();
@@ -155,7 +155,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J6_AntStopsAfterDelaytime()
+    public void AntStopsAfterDelaytime()
     {
         Go("Sugar", "SugarCube", 0, 0, 50);
         var ant = Go("Ant", "AntMain");
@@ -171,7 +171,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J7_TrapSwapsForCloneOnItsTags()
+    public void TrapSwapsForCloneOnItsTags()
     {
         foreach (var tag in new[] { "Antfeeler", "WormCell", "SugarCubeinside" })
         {
@@ -192,7 +192,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J8_WhatTouchesIsDestroyed005sLater()
+    public void WhatTouchesIsDestroyed005sLater()
     {
         var bug = Contact("AntMain");
         Send(Go("Killer").AddComponent<DestroyBug>(), "OnCollisionEnter", bug);
@@ -203,7 +203,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J9_SegmentSplatsHalfASecondAfterHeadIsGone()
+    public void SegmentSplatsHalfASecondAfterHeadIsGone()
     {
         var head = Go("Head");
         var segment = Go("Segment", "Untagged", 5, 0, 0).AddComponent<DeleteSegment>();
@@ -221,7 +221,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J10_TimerSpawnsOneDeadAntAndRemovesObject()
+    public void TimerSpawnsOneDeadAntAndRemovesObject()
     {
         var timer = Go("Dying", "Untagged", 1, 2, 3).AddComponent<DeleteObjTimerSpawn>();
         timer.AntMainDie = new[] { Body("Dead") };
@@ -236,7 +236,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J11_TimerSpawnsBothPrefabsOnce()
+    public void TimerSpawnsBothPrefabsOnce()
     {
         var timer = Go("Dying").AddComponent<DeleteDoubleSpawn>();
         timer.AntMainDie = new[] { Body("Dead") };
@@ -251,7 +251,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J12_LeavingSafeAreaWarns()
+    public void LeavingSafeAreaWarns()
     {
         var bug = Go("Bug", "Untagged", 4, 0, 1).AddComponent<Outofsafe>();
         bug.Warning = new[] { Prefab("Warning") };
@@ -272,7 +272,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J13_SpawnsAtSpawnPointsAndAlarmFollowsMissiles()
+    public void SpawnsAtSpawnPointsAndAlarmFollowsMissiles()
     {
         var spawner = Spawner();
         spawner.Antsspawn();
@@ -288,7 +288,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J14_PopupCallsTextAndSpawnerAndSitsUnderNearestTurret()
+    public void PopupCallsTextAndSpawnerAndSitsUnderNearestTurret()
     {
         var info = Go("Targetinformation");
         var text = info.AddComponent<UnityEngine.UI.Text>();
@@ -310,7 +310,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J15_FirstTurretTargetWarnsOnce()
+    public void FirstTurretTargetWarnsOnce()
     {
         var info = Go("Info").AddComponent<ObjectInfoTarget>();
         info.Warning = new[] { Prefab("Warning") };
@@ -322,7 +322,7 @@ public class ColonyTests : SceneTest
     }
 
     [Fact]
-    public void J16_MainskiCountsDeadSheep()
+    public void MainskiCountsDeadSheep()
     {
         var control = Go("Counter");
         var text = control.AddComponent<UnityEngine.UI.Text>();

@@ -4,7 +4,7 @@ using Xunit;
 public class FrameTests : SceneTest
 {
     [Fact]
-    public void J36_TrialLoadsMainlevelThenStopsThePlay()
+    public void TrialLoadsMainlevelThenStopsThePlay()
     {
         var onoff = Go("TrialOver");
         onoff.SetActive(false);
@@ -25,7 +25,7 @@ public class FrameTests : SceneTest
     }
 
     [Fact]
-    public void J37_ScreenNeverSleeps()
+    public void ScreenNeverSleeps()
     {
         Add<Appdontsleep>("Awake");
         Engine.Frame(1 / 60f);
@@ -33,7 +33,7 @@ public class FrameTests : SceneTest
     }
 
     [Fact]
-    public void J38_EscapeLoadsMenu()
+    public void EscapeLoadsMenu()
     {
         Add<exitmenu>("Exit");
         Run(1);
@@ -44,7 +44,7 @@ public class FrameTests : SceneTest
     }
 
     [Fact]
-    public void J39_MenuAfter12sOrOnEscape()
+    public void MenuAfter12sOrOnEscape()
     {
         Add<loadmenu2>("Menu2");
         Run(11.9f);
@@ -60,7 +60,7 @@ public class FrameTests : SceneTest
     }
 
     [Fact]
-    public void J40_ClickRestarts()
+    public void ClickRestarts()
     {
         Add<clickScreenRestart>("Restart");
         Run(1);
@@ -70,7 +70,7 @@ public class FrameTests : SceneTest
     }
 
     [Fact]
-    public void J41_ObjectGoesAfterTimerdel()
+    public void ObjectGoesAfterTimerdel()
     {
         var timed = Add<DeleteObjecttimer>("Timed");
         timed.timerdel = 3;
@@ -81,7 +81,7 @@ public class FrameTests : SceneTest
     }
 
     [Fact]
-    public void J42_NukeGoesAfter21s()
+    public void NukeGoesAfter21s()
     {
         var nuke = Add<DeleteNuke>("Nuke");
         Run(20.9f, 0.1f);
@@ -91,7 +91,7 @@ public class FrameTests : SceneTest
     }
 
     [Fact]
-    public void J43_WhatLeavesTheBorderIsDestroyed()
+    public void WhatLeavesTheBorderIsDestroyed()
     {
         var stray = Col("Bomb");
         Send(Add<BOXboarder>("Border"), "OnTriggerExit", stray);
@@ -100,7 +100,7 @@ public class FrameTests : SceneTest
     }
 
     [Fact]
-    public void J44_SoundPlaysOnStartAtTheObject()
+    public void SoundPlaysOnStartAtTheObject()
     {
         var clip = new AudioClip();
         var sound = Go("Boom", "Untagged", 1, 2, 3).AddComponent<PlaySoundAwake>();
@@ -113,7 +113,7 @@ public class FrameTests : SceneTest
     }
 
     [Fact]
-    public void J45_SoundPlaysOnItsTriggers()
+    public void SoundPlaysOnItsTriggers()
     {
         var clip = new AudioClip();
         var sound = Add<PlaySoundTrigger>("Siren");
@@ -132,7 +132,7 @@ public class FrameTests : SceneTest
     }
 
     [Fact]
-    public void J46_JointBreaksAfter2s()
+    public void JointBreaksAfter2s()
     {
         var hinge = Add<HingeJoint>("Door");
         hinge.gameObject.AddComponent<hingeStop>();
@@ -143,7 +143,7 @@ public class FrameTests : SceneTest
     }
 
     [Fact]
-    public void J47_PushInRangeEndsAfterATenth()
+    public void PushInRangeEndsAfterATenth()
     {
         var push = Add<ConstantForce>("Debris");
         push.gameObject.AddComponent<addforce>().Neg = 10;
@@ -171,7 +171,7 @@ public class FrameTests : SceneTest
     }
 
     [Fact]
-    public void J48_EmitterDetachesOnGround()
+    public void EmitterDetachesOnGround()
     {
         var bomb = Add<DetachParticals>("Bomb");
         var emit = bomb.emit = Emitter(bomb.gameObject);
@@ -185,7 +185,7 @@ public class FrameTests : SceneTest
     }
 
     [Fact]
-    public void J49_EmitterDetachesAfterTimerAndOutlivesTheObject()
+    public void EmitterDetachesAfterTimerAndOutlivesTheObject()
     {
         var missile = Add<DeleteObjKEEPemitter>("Missile");
         missile.timerdel = 2;
@@ -204,7 +204,7 @@ public class FrameTests : SceneTest
     }
 
     [Fact]
-    public void J50_LineRunsToNode1()
+    public void LineRunsToNode1()
     {
         var node = Go("Node1", "Untagged", 5, 0, 5);
         var line = Go("Gun", "Untagged", 1, 1, 1).AddComponent<LineRenderer>();

@@ -6,7 +6,7 @@ using Xunit;
 public class MenuTests : SceneTest
 {
     [Fact]
-    public void J23_ShopBuysWithCoinsOnlyAndSavesTheCount()
+    public void ShopBuysWithCoinsOnlyAndSavesTheCount()
     {
         var shop = Add<Coincontrol>("Shop");
         shop.CoinCountText = Add<Text>("Coins").gameObject;
@@ -36,7 +36,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J23_LinkRewards200Then100ThenNothing()
+    public void LinkRewards200Then100ThenNothing()
     {
         foreach (int reward in new[] { 200, 100, 0 })
         {
@@ -51,7 +51,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J24_ScoreBoardKeepsTheHighestScore()
+    public void ScoreBoardKeepsTheHighestScore()
     {
         var board = Add<Text>("Board");
         board.gameObject.AddComponent<TOPSCORE>();
@@ -73,7 +73,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J25_TimeBoardKeepsTheLowestTime()
+    public void TimeBoardKeepsTheLowestTime()
     {
         PlayerPrefs.SetString("Player name", "ME");
         foreach (var (time, winner, shown) in new[] {
@@ -90,7 +90,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J26_ArmorBarFollowsSavedArmorEachSecond()
+    public void ArmorBarFollowsSavedArmorEachSecond()
     {
         var bar = Add<RectTransform>("Loadbar");
         Add<ArmorPLUI>("Armor").loadbar = bar;
@@ -113,7 +113,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J27_MenuOpensFoldersUpgradesWeaponsAndAwards()
+    public void MenuOpensFoldersUpgradesWeaponsAndAwards()
     {
         TopCamera();
         var weapons2 = Add<Animator>("WeaponMove2");
@@ -152,7 +152,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J28_WeaponPanelsScrollOnTurretAndBack()
+    public void WeaponPanelsScrollOnTurretAndBack()
     {
         TopCamera();
         var holder = Add<Animator>("ButtonHolder");
@@ -172,7 +172,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J29_InfoPanelsOpenOnTheirTagAndCloseTogether()
+    public void InfoPanelsOpenOnTheirTagAndCloseTogether()
     {
         TopCamera();
         var info = Add<OpenInfo>("Info");
@@ -190,7 +190,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J30_TimedShowsAndHides()
+    public void TimedShowsAndHides()
     {
         var shows = Add<EnableObject>("Shows");
         (shows.enablesomething, shows.enablesomething2, shows.enablesomething3) = (Go("At8"), Go("At260"), Go("From38To213"));
@@ -231,7 +231,7 @@ public class MenuTests : SceneTest
     }
 
     [Fact]
-    public void J35_FuelTextThenTrainingOverThenMenu()
+    public void FuelTextThenTrainingOverThenMenu()
     {
         var fuel = Add<Text>("DestroyFueltruck");
         var over = Add<Text>("TrainingOver");

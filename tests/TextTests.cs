@@ -17,7 +17,7 @@ public class TextTests : SceneTest
     const string Sos = "DEPLOY MILITARY MEDICS, SOS SIGNAL DETECTED!";
 
     [Fact]
-    public void J17_DroneTypesOneLineDropsCallsAndShowsUpdating()
+    public void DroneTypesOneLineDropsCallsAndShowsUpdating()
     {
         var drone = Ui<DronePopuptext>("Targetinformation");
         Engine.Frame(1 / 60f);
@@ -42,7 +42,7 @@ public class TextTests : SceneTest
     }
 
     [Fact]
-    public void J18_PopupTypesPlaysAnimationsAndWaitsForTheCycle()
+    public void PopupTypesPlaysAnimationsAndWaitsForTheCycle()
     {
         var display = Add<Animator>("DisplayText");
         var popup = Ui<TextPopUp>("Popup");
@@ -64,7 +64,7 @@ public class TextTests : SceneTest
     }
 
     [Fact]
-    public void J19_BigBannerTypesIntoBothTextsAndDropsCallsUntilTheCycleEnds()
+    public void BigBannerTypesIntoBothTextsAndDropsCallsUntilTheCycleEnds()
     {
         var big = Go("Banner").AddComponent<TextPopUpBig>();
         big.Distext1 = Ui<Animator>("Distext1").gameObject;
@@ -88,7 +88,7 @@ public class TextTests : SceneTest
     }
 
     [Fact]
-    public void J20_HeadlineTypesThenResets()
+    public void HeadlineTypesThenResets()
     {
         var anim = Add<Animator>("DisplayText2");
         var big = Ui<TextPopUpBig2>("Headline");
@@ -106,7 +106,7 @@ public class TextTests : SceneTest
     }
 
     [Fact]
-    public void J21_TextIsRetypedLetterByLetter()
+    public void TextIsRetypedLetterByLetter()
     {
         var text = Add<Text>("Title");
         text.text = "HELLO";
@@ -120,7 +120,7 @@ public class TextTests : SceneTest
     }
 
     [Fact]
-    public void J22_TextIsRetypedWithClipsInItsSoundWindow()
+    public void TextIsRetypedWithClipsInItsSoundWindow()
     {
         var text = Add<Text>("Story");
         text.text = new string('A', 300);

@@ -24,7 +24,7 @@ public class VehicleTests : SceneTest
     }
 
     [Fact]
-    public void J62_EleventhAAplaneHitDownsThePlane()
+    public void EleventhAAplaneHitDownsThePlane()
     {
         Add<Pointcontrol>("Points");
         Engine.Frame(1 / 60f);
@@ -47,7 +47,7 @@ public class VehicleTests : SceneTest
     }
 
     [Fact]
-    public void J62_NukeAndWindowDownThePlaneForThreePoints()
+    public void NukeAndWindowDownThePlaneForThreePoints()
     {
         Add<Pointcontrol>("Points");
         Engine.Frame(1 / 60f);
@@ -64,7 +64,7 @@ public class VehicleTests : SceneTest
     }
 
     [Fact]
-    public void J63_PlaneCrashTurnsTriggerThenGoesOrExplodesOnGround()
+    public void PlaneCrashTurnsTriggerThenGoesOrExplodesOnGround()
     {
         var plane = Placed<PlaneCrash>();
         (plane.timeLeft, plane.destroyTime) = (1, 2);
@@ -88,7 +88,7 @@ public class VehicleTests : SceneTest
     }
 
     [Fact]
-    public void J64_PlaneFliesTurnsToNearestPlaneDeleteAndGoes()
+    public void PlaneFliesTurnsToNearestPlaneDeleteAndGoes()
     {
         var plane = Go("Plane").AddComponent<Planemove>();
         plane.mySpeed = 10;
@@ -111,7 +111,7 @@ public class VehicleTests : SceneTest
     }
 
     [Fact]
-    public void J65_TankDrivesTurnsAroundAndGoesAfter32s()
+    public void TankDrivesTurnsAroundAndGoesAfter32s()
     {
         var tank = Go("Tank").AddComponent<MoveTank>();
         tank.Tank = true;
@@ -132,7 +132,7 @@ public class VehicleTests : SceneTest
     }
 
     [Fact]
-    public void J66_VehiclesDriveRightTurnOnHitsAndGo()
+    public void VehiclesDriveRightTurnOnHitsAndGo()
     {
         var vehicle = Go("Truck").AddComponent<MoveVehicle>();
         var plane = Go("Plane").AddComponent<MoveVehicle>();
@@ -152,7 +152,7 @@ public class VehicleTests : SceneTest
     }
 
     [Fact]
-    public void J67_MovesForwardAtItsSpeed()
+    public void MovesForwardAtItsSpeed()
     {
         var mover = Go("Boat").AddComponent<Moveforward2>();
         mover.mySpeed = 4;
@@ -162,7 +162,7 @@ public class VehicleTests : SceneTest
     }
 
     [Fact]
-    public void J68_TankBreaksOnceOnNukeOrTotaldestroy()
+    public void TankBreaksOnceOnNukeOrTotaldestroy()
     {
         foreach (var tag in new[] { "Nukedamage", "Totaldestroy" })
         {
@@ -181,7 +181,7 @@ public class VehicleTests : SceneTest
     }
 
     [Fact]
-    public void J69_BricksBreakByTheirFlags()
+    public void BricksBreakByTheirFlags()
     {
         foreach (var (flag, tag, bricks, explosions, stays) in new[] { ("BuidingCrash", "Ground", 1, 0, false),
             ("House", "Ground", 1, 0, true), ("ExplosionOn", "Nukedamage", 0, 1, true), ("Window", "Nukedamage", 0, 1, false),
@@ -200,7 +200,7 @@ public class VehicleTests : SceneTest
     }
 
     [Fact]
-    public void J70_WindowsShatterAndSkyArmyScores()
+    public void WindowsShatterAndSkyArmyScores()
     {
         Add<Pointcontrol>("Points");
         Engine.Frame(1 / 60f);
@@ -220,7 +220,7 @@ public class VehicleTests : SceneTest
     }
 
     [Fact]
-    public void J71_WallBreaksOnGroundTotaldestroyAndNukeDamage()
+    public void WallBreaksOnGroundTotaldestroyAndNukeDamage()
     {
         foreach (var (tag, trigger) in new[] { ("Ground", false), ("Totaldestroy", true), ("Nukedamage", true) })
         {
@@ -244,7 +244,7 @@ public class VehicleTests : SceneTest
     }
 
     [Fact]
-    public void J72_FuelTankBurnsOnFourthLeakOrTotaldestroy()
+    public void FuelTankBurnsOnFourthLeakOrTotaldestroy()
     {
         var tank = Placed<fueltankExp>();
         var now = Placed<fueltankExp>();
@@ -266,7 +266,7 @@ public class VehicleTests : SceneTest
     }
 
     [Fact]
-    public void J73_BombsBringPeopleOutAndAAATruckDrives()
+    public void BombsBringPeopleOutAndAAATruckDrives()
     {
         var house = Placed<CreatPeopleManRun>();
         house.building = true;
@@ -296,7 +296,7 @@ public class VehicleTests : SceneTest
     }
 
     [Fact]
-    public void J74_DeadPeopleScoreAndMarkTheHitList()
+    public void DeadPeopleScoreAndMarkTheHitList()
     {
         Add<Pointcontrol>("Points");
         Engine.Frame(1 / 60f);

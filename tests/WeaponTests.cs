@@ -21,7 +21,7 @@ public class WeaponTests : SceneTest
         .Where(g => g.activeSelf).Select(g => g.name));
 
     [Fact]
-    public void J51_CamerasAndCanvasesSwitch()
+    public void CamerasAndCanvasesSwitch()
     {
         var control = OnPlane<CameraControl>();
         Engine.Frame(1 / 60f);
@@ -42,7 +42,7 @@ public class WeaponTests : SceneTest
     }
 
     [Fact]
-    public void J51_DropsSpendTheShopsAmmoAndReload()
+    public void DropsSpendTheShopsAmmoAndReload()
     {
         foreach (var key in new[] { "IronCannon", "Barrelbombammo", "MOAB" }) PlayerPrefs.SetInt(key, 2);
         var control = OnPlane<CameraControl>();
@@ -72,7 +72,7 @@ public class WeaponTests : SceneTest
     }
 
     [Fact]
-    public void J52_ArmedWeaponDropsWithThePlanesVelocity()
+    public void ArmedWeaponDropsWithThePlanesVelocity()
     {
         foreach (var key in new[] { "CrackerAmmo", "BearTrapAmmo", "MagAmmo", "MagAmmo1" }) PlayerPrefs.SetInt(key, 1);
         var bay = OnPlane<DropBomb>();
@@ -96,7 +96,7 @@ public class WeaponTests : SceneTest
     }
 
     [Fact]
-    public void J52_NukeReloadsFor12s()
+    public void NukeReloadsFor12s()
     {
         PlayerPrefs.SetInt("CrackerAmmo", 3);
         var bay = OnPlane<DropBomb>();
@@ -129,7 +129,7 @@ public class WeaponTests : SceneTest
     }
 
     [Fact]
-    public void J53_GunAimsAtHeldGroundAndFiresWhileAmmoLasts()
+    public void GunAimsAtHeldGroundAndFiresWhileAmmoLasts()
     {
         PlayerPrefs.SetInt("AAAammo", 2);
         PlayerPrefs.SetInt("flareammo", 1);
@@ -154,7 +154,7 @@ public class WeaponTests : SceneTest
     }
 
     [Fact]
-    public void J54_ClickAfterCooldownFiresShotAndShell()
+    public void ClickAfterCooldownFiresShotAndShell()
     {
         var gun = Add<CargoPlanAAFIRE>("Gun");
         (gun.projectile, gun.emptyshell, gun.shellcasepos) = (Body("Shot"), Body("Shell"), Go("Case", "Untagged", 1, 2, 3).transform);
@@ -171,7 +171,7 @@ public class WeaponTests : SceneTest
     }
 
     [Fact]
-    public void J55_ReleaseOverTargetareaFiresAndSpendsAmmo()
+    public void ReleaseOverTargetareaFiresAndSpendsAmmo()
     {
         TopCamera();
         Col("Untagged", "Targetarea");
@@ -193,7 +193,7 @@ public class WeaponTests : SceneTest
     }
 
     [Fact]
-    public void J56_AAAFiresAtEnemyInTriggerEveryCooldown()
+    public void AAAFiresAtEnemyInTriggerEveryCooldown()
     {
         var turret = Add<TurretfireAAA>("AAA");
         (turret.projectile, turret.emptyshell, turret.particlePrefab, turret.shellcasepos) = (Body("Shot"), Body("Shell"), Prefab("Flash"), Go("Case").transform);
@@ -212,7 +212,7 @@ public class WeaponTests : SceneTest
     }
 
     [Fact]
-    public void J57_ShipFiresAtScudInTriggerEveryCooldown()
+    public void ShipFiresAtScudInTriggerEveryCooldown()
     {
         var turret = Add<TurretfireAAAShip>("Ship");
         turret.projectile = Body("Shot");
@@ -231,7 +231,7 @@ public class WeaponTests : SceneTest
     }
 
     [Fact]
-    public void J58_BombBlowsUpByTheSurfaceHit()
+    public void BombBlowsUpByTheSurfaceHit()
     {
         foreach (var (bomb, surface, effect) in new[] { (true, "Roof", "Nuke"), (false, "Roof", "NukeClear"), (true, "Crane", "Nuke"),
             (false, "Ground", "Nuke"), (true, "Water", "WaterExplode"), (false, "EXPLODE", "Nuke") })
@@ -251,7 +251,7 @@ public class WeaponTests : SceneTest
     }
 
     [Fact]
-    public void J58_NukeBlowsUpOnItsTimerAndInBuildingsOnGround()
+    public void NukeBlowsUpOnItsTimerAndInBuildingsOnGround()
     {
         var nuke = Add<BombExplode>("Nuke");
         (nuke.Nuke, nuke.nuke, nuke.timers) = (new[] { Prefab("Blast") }, true, 2);
@@ -268,7 +268,7 @@ public class WeaponTests : SceneTest
     }
 
     [Fact]
-    public void J59_BulletEffectAtContactAlongNormal()
+    public void BulletEffectAtContactAlongNormal()
     {
         var bullet = Add<Bulletexplode>("Bullet");
         bullet.explosion = Prefab("Spark");
@@ -281,7 +281,7 @@ public class WeaponTests : SceneTest
     }
 
     [Fact]
-    public void J60_BulletHitsSpawnTheirEffectAndTheBulletGoes()
+    public void BulletHitsSpawnTheirEffectAndTheBulletGoes()
     {
         foreach (var (surface, effect) in new[] { ("Window", "Glass"), ("Ground", "Dirt"), ("Roof", "Roof"),
             ("Fueltank", "Fueltank"), ("BuildingDevide", "Brick"), ("Palm", "PalmLeaf") })
@@ -303,7 +303,7 @@ public class WeaponTests : SceneTest
     }
 
     [Fact]
-    public void J60_BulletSplashesAtOnceAndExpiresAfter1s3()
+    public void BulletSplashesAtOnceAndExpiresAfter1s3()
     {
         var spent = Add<Bullehitobjects>("Spent");
         (spent.Dirt, spent.Water1) = (new[] { Prefab("Dirt") }, new[] { Prefab("Splash") });
@@ -321,7 +321,7 @@ public class WeaponTests : SceneTest
     }
 
     [Fact]
-    public void J61_RocketFliesAfterTheLaunchDelay()
+    public void RocketFliesAfterTheLaunchDelay()
     {
         var rocket = Add<ICBM>("Rocket");
         (rocket.enabled, rocket.speed) = (false, 10);
